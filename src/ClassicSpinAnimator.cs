@@ -35,6 +35,24 @@ private set { data_isAnimatingSpin = value; }
 }
 
 /// <summary>
+/// Marks the spin as animating and plays one chain per column, moving that column's reel down, each a
+/// little longer than the one before; animationEnd runs when the last chain is done.
+/// </summary>
+public void StartSpin(){
+f_isAnimatingSpin = true;
+int chainsPlaying = chains.Length;
+for (int column = 0; column < chains.Length; column++) {
+	Transform reel = data_reelSystem.reels[column].transform;
+	Vector3 spunTo = new Vector3(reel.position.x, reel.position.y - 10f, reel.position.z);
+	chains[column] = new GoTweenChain().appendPosition(reel, 0.5f + 0.25f * column, spunTo);
+	chains[column].setOnCompleteHandler(delegate {
+		if (--chainsPlaying == 0) animationEnd();
+	});
+	chains[column].play();
+}
+}
+
+/// <summary>
 /// Clears the flag before resetting the reels and calling the listener, so the listener already
 /// sees the spin as finished.
 /// </summary>

@@ -1,0 +1,4 @@
+namespace GameServerCommunication.Common {
+    public class TreasureData {
+    }
+}

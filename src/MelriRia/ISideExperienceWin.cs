@@ -1,0 +1,9 @@
+namespace MelriRia
+{
+    public interface ISideExperienceWin
+    {
+        SIDE_WIN_TYPE getSideWinType();
+        WIN_TYPE getWinType();
+        long getWinAmount();
+    }
+}

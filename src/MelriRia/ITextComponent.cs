@@ -1,0 +1,5 @@
+namespace MelriRia {
+	public interface ITextComponent {
+		string text { get; set; }
+	}
+}
