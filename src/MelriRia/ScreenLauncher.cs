@@ -57,10 +57,10 @@ namespace MelriRia
 
 			// wasLaunched is already true here, so it stays true even if loading or setup throws.
 			var resource = ResourceManager.sharedManager.LoadPrefab(prefabName, resourceRequestTag);
-			var prefab = GameObject.Instantiate(resource) as GameObject;
+			var instance = GameObject.Instantiate(resource) as GameObject;
 			// GetComponent gives null when the instance has no Screen, and setupAction then
 			// receives null.
-			var screen = prefab.GetComponent<Screen>();
+			var screen = instance.GetComponent<Screen>();
 
 			// call setup
 			setupAction(screen);
