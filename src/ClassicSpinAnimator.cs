@@ -14,9 +14,8 @@ private Action data_onAnimationEnd;
 private bool data_isAnimatingSpin;
 	
 public ClassicSpinAnimator(MelriRia.ReelSystem reelSystem, MachineTableDimensions tableDimensions){
-	int maxNumOfStopsToSpin = tableDimensions.numOfColumns;
 	// One tween chain slot per column of the machine table.
-	chains = new GoTweenChain[maxNumOfStopsToSpin];
+	chains = new GoTweenChain[tableDimensions.numOfColumns];
 	
 	// set pointer to reelSystem
 	data_reelSystem = reelSystem;
